@@ -1,6 +1,5 @@
 using Solribex.Maquina.Apresentacao.ModeloApresentacao.GerenciarAplicativo.Aplicativos;
 using Solribex.Maquina.Apresentacao.ModeloApresentacao;
-using Solribex.Maquina.Apresentacao.ModeloApresentacao.GerenciarVideo;
 using Solribex.Maquina.Apresentacao.ModeloApresentacao.GerenciarSessaoDoDispositivo;
 using Solribex.Maquina.Apresentacao.ModeloApresentacao.GerenciarAplicativo;
 using Solribex.Presentation.View.UseCase;

@@ -4,8 +4,8 @@ using Solribex.Validation;
 
 namespace Solribex.Maquina.Controladores.Startup;
 /// <summary>
-/// Forwards each entry as text through LogEvent but never stores it, so GetEvents reads from an
-/// inner storage that AddEntry does not fill.
+/// Keeps each entry in an inner storage, which GetEvents reads, and forwards it as text through
+/// LogEvent.
 /// </summary>
 public class MemoryLogStorageWithEvents : LogStorage
 {
@@ -29,7 +29,8 @@ public class MemoryLogStorageWithEvents : LogStorage
     public void AddEntry(EventEntry entry)
     {
         Requires.NotNull(entry, nameof(entry));
-        // With no subscribers the entry is dropped.
+        memoryLogStorage.AddEntry(entry);
+        // With no subscribers the entry is only stored.
         LogEvent?.Invoke(entry.ToString());
     }
 

@@ -4,9 +4,6 @@ using System.Threading;
 using Solribex.Apresentacao.Avalonia.Assets;
 using Solribex.Presentation.View;
 using Solribex.Apresentacao.Avalonia;
-using Solribex.Maquina.Controladores.AplicativoFertil.ModeloApresentacao;
-using Solribex.Maquina.Controladores.AplicativoNavegacao.ModeloApresentacao;
-using Solribex.Maquina.Controladores.AplicativoPulverizacao.ModeloApresentacao;
 
 namespace Solribex.Maquina.Controladores.Startup;
 

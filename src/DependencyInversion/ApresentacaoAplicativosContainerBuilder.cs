@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using Solribex.Apresentacao.Avalonia.DependencyInversion;
 using Solribex.Framework.Infraestrutura;
-using Solribex.Framework.Infraestrutura.AppEnvironment;
 using Solribex.Framework.Infraestrutura.DependencyInversion;
 using Solribex.Infraestrutura.Communication.Protocol.Stuffing;
 using Solribex.Infraestrutura.Database.Sqlite.Microsoft.DependencyInversion;
-using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Apresentacao.Avalonia.DependencyInjection;
 using Solribex.Maquina.Apresentacao.ModeloApresentacao.DependencyInjection;
 using Solribex.Maquina.CasosDeUso.Cliente.Infraestrutura.DependencyInversion;
@@ -18,7 +16,6 @@ using Solribex.Maquina.Controladores.AplicativoPulverizacao.Apresentacao.Depende
 using Solribex.Maquina.Controladores.AplicativoPulverizacao.ModeloApresentacao.DependencyInversion;
 using Solribex.Maquina.Controladores.ControladorFertil.Apresentacao.DependencyInversion;
 using Solribex.Maquina.Controladores.ControladorFertil.ModeloApresentacao.DependencyInversion;
-using Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao;
 using Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.DependencyInversion;
 using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.DependencyInversion;
 using Solribex.Maquina.Controladores.ControladorPulverizacao.Apresentacao.DependencyInversion;
