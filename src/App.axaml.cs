@@ -22,7 +22,7 @@ public class App : ApplicationPreview
 {
     private readonly bool login;
     private MessageDialog messageDialog;
-    private SynchronizationContext syncronizationContext;
+    private SynchronizationContext synchronizationContext;
 
     public App(Container container, bool login = true)
         : base(container)
@@ -113,14 +113,14 @@ public class App : ApplicationPreview
         // macOS the file is relative to the current working directory.
         if (!isWindowsOrMac)
         {
-            string downloadsPath = "/storage/self/primary/Logs";
-            Directory.CreateDirectory(downloadsPath);
-            filepath = $"{downloadsPath}/{filepath}";
+            string logsPath = "/storage/self/primary/Logs";
+            Directory.CreateDirectory(logsPath);
+            filepath = $"{logsPath}/{filepath}";
         }
 
         // Resolved lazily on first failure, so the container must be usable at that point; later
         // failures reuse the cached instances.
-        syncronizationContext ??= Container.Resolve<SynchronizationContext>();
+        synchronizationContext ??= Container.Resolve<SynchronizationContext>();
         messageDialog ??= Container.Resolve<MessageDialog>();
 
         using (StreamWriter writer = new StreamWriter(filepath, true))
@@ -134,7 +134,7 @@ public class App : ApplicationPreview
 
         // The file is written off the UI context, then execution returns to the resolved context
         // before showing the dialog, which needs the UI thread.
-        await ContextSwitcher.SwitchTo(syncronizationContext);
+        await ContextSwitcher.SwitchTo(synchronizationContext);
 
         // Shows the inner message when there is one, because wrapper exceptions often carry a
         // generic message.
