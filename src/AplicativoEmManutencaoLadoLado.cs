@@ -18,7 +18,7 @@ public sealed class AplicativoEmManutencaoLadoLado(
     NavigationController navigationController,
     Factory<PresenterBase<ModeloApresentacaoNavegarConfiguracao, EntradaNavegarConfiguracao, Void>> fabricaTaskNavegarConfiguracao,
     Factory<PresenterBase<ModeloApresentacaoNavegarRelatorio, EntradaNavegarRelatorio, Void>> fabricaTaskNavegarRelatorio,
-    Factory<PresenterBase<ModeloApresentacaoAplicativoManutencao, string, Void>> aplicativoManutencao) : AplicativoLadoLado(
+    Factory<PresenterBase<ModeloApresentacaoAplicativoManutencao, string, Void>> fabricaAplicativoManutencao) : AplicativoLadoLado(
     navigationController, 
     fabricaTaskNavegarConfiguracao,
     fabricaTaskNavegarRelatorio)
@@ -52,9 +52,8 @@ public sealed class AplicativoEmManutencaoLadoLado(
     {
         // A new presenter comes from the factory on every call, so repeated navigation pushes a
         // fresh maintenance screen each time.
-        var presentacao = aplicativoManutencao.Create();
         // The string is the presenter's input and is shown verbatim as the module name on the
         // maintenance screen.
-        return navigationController.PushAsync<ModeloApresentacaoAplicativoManutencao, string>(presentacao, "LadoLado");
+        return navigationController.PushAsync<ModeloApresentacaoAplicativoManutencao, string>(fabricaAplicativoManutencao.Create(), "LadoLado");
     }
 }

@@ -18,7 +18,7 @@ public sealed class AplicativoEmManutencaoSilvicultura(
     NavigationController navigationController,
     Factory<PresenterBase<ModeloApresentacaoNavegarConfiguracao, EntradaNavegarConfiguracao, Void>> fabricaTaskNavegarConfiguracao,
     Factory<PresenterBase<ModeloApresentacaoNavegarRelatorio, EntradaNavegarRelatorio, Void>> fabricaTaskNavegarRelatorio,
-    Factory<PresenterBase<ModeloApresentacaoAplicativoManutencao, string, Void>> aplicativoManutencao) : AplicativoSilvicultura(
+    Factory<PresenterBase<ModeloApresentacaoAplicativoManutencao, string, Void>> fabricaAplicativoManutencao) : AplicativoSilvicultura(
     navigationController, 
     fabricaTaskNavegarConfiguracao,
     fabricaTaskNavegarRelatorio)
@@ -52,9 +52,8 @@ public sealed class AplicativoEmManutencaoSilvicultura(
     {
         // A new presenter comes from the factory on every call, so repeated navigation pushes a
         // fresh maintenance screen each time.
-        var presentacao = aplicativoManutencao.Create();
         // The string is the presenter's input and is shown as the module name on the maintenance
         // screen.
-        return navigationController.PushAsync<ModeloApresentacaoAplicativoManutencao, string>(presentacao, "Silvicultura");
+        return navigationController.PushAsync<ModeloApresentacaoAplicativoManutencao, string>(fabricaAplicativoManutencao.Create(), "Silvicultura");
     }
 }
